@@ -113,7 +113,7 @@ namespace SPExcelImport
             // 
             // columnMappingBindingSource
             // 
-            this.columnMappingBindingSource.DataSource = typeof(ColumnMapping);
+            this.columnMappingBindingSource.DataSource = typeof(Prisavel.Data.Schema.ColumnMapping);
             // 
             // frmColumnMapping
             // 
