@@ -57,6 +57,8 @@ namespace SPExcelImport.Tests
         {
             var context = Context("Tasks", "Title", "Amount");
             context.FolderColumn = context.Table.Columns["Folder"];
+            // A file column that is also the folder column is selected once.
+            context.FileColumn = context.FolderColumn;
             ItemProcessor processor;
             var statuses = Run(context, out processor);
 
@@ -99,6 +101,13 @@ namespace SPExcelImport.Tests
             Assert.True(processor.IsFaulted);
             Assert.True(statuses.Single().Finished);
             Assert.False(File.Exists(Path.Combine(_site, "Documents", "items.xml")));
+
+            // A later run that reads its sheet is no longer faulted.
+            context.Table = TestData.Items();
+            processor.Start();
+            while (processor.IsRunning)
+                Thread.Sleep(10);
+            Assert.False(processor.IsFaulted);
         }
     }
 }

@@ -98,6 +98,7 @@ namespace SPExcelImport.Processing
         public void Start()
         {
             _isStop = false;
+            _isFaulted = false;
             _processedItemsCount = 0;
             ThreadStart task = new ThreadStart(ExcecuteProcess);
             _thread = new Thread(task);
@@ -286,7 +287,7 @@ namespace SPExcelImport.Processing
                 columnNames.Append("[");
                 columnNames.Append(_context.FileColumn.Name);
                 columnNames.Append("]");
-                existingColumns.Add(_context.FileColumn.Name);
+                existingColumns.Add(_context.FileColumn.Name.ToLower());
             }
 
             if (_context.FolderColumn != null && !existingColumns.Contains(_context.FolderColumn.Name.ToLower()))
@@ -296,7 +297,7 @@ namespace SPExcelImport.Processing
                 columnNames.Append("[");
                 columnNames.Append(_context.FolderColumn.Name);
                 columnNames.Append("]");
-                existingColumns.Add(_context.FolderColumn.Name);
+                existingColumns.Add(_context.FolderColumn.Name.ToLower());
             }
 
             using (var sqlConn = new System.Data.OleDb.OleDbConnection(_context.ExDatabaseRequest.ConnectionString))
